@@ -27,7 +27,7 @@ namespace SAPbobsCOM
     public class Recordset
     {
         public string callaza_i_sDatabase;
-        private DataTable callaza_i_oTable = new DataTable();
+        private DataTable callaza_i_oTable;
 
         public int RecordCount => callaza_i_oTable.Rows.Count;
 
@@ -42,7 +42,7 @@ namespace SAPbobsCOM
         {
             using SqliteConnection callaza_l_oConnection = new SqliteConnection("Data Source=" + callaza_i_sDatabase);
             callaza_l_oConnection.Open();
-            callaza_i_oTable.Load(new SqliteCommand(callaza_a_sSql, callaza_l_oConnection).ExecuteReader());
+            (callaza_i_oTable = new DataTable()).Load(new SqliteCommand(callaza_a_sSql, callaza_l_oConnection).ExecuteReader());
         }
     }
 }
