@@ -7,12 +7,7 @@ namespace CALLAZA.BANKA
     public class CALLAZA_DBEXEC
     {
         private static CALLAZA_AddOn callaza_i_clsAddOn;
-        private static CALLAZA.Base.Form.CALLAZA_Form callaza_i_clsParentForm;
-
-        static CALLAZA_DBEXEC()
-        {
-            callaza_i_clsParentForm = null;
-        }
+        private static CALLAZA.Base.Form.CALLAZA_Form callaza_i_clsParentForm = null;
 
         public static bool CALLAZA_m_ExecBatch(CALLAZA_AddOn callaza_a_clsAddOn, CALLAZA.Base.Form.CALLAZA_Form callaza_a_ParentObject, out string callaza_a_sErrorMessage)
         {
